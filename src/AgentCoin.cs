@@ -6,7 +6,7 @@ using System.Xml;
 
 namespace CoinGazua
 {
-    public class AgentCoin : IDisposable
+    public class AgentCoin : IDisposable, IAgentCoin
     {
         private List<Coin> m_listCoins = new List<Coin>();
         private Thread alarmThread = null;
@@ -100,6 +100,11 @@ namespace CoinGazua
         public int Count()
         {
             return m_listCoins.Count;
+        }
+
+        public bool IsNull()
+        {
+            return m_listCoins == null;
         }
 
         public void AddCoin(StruAddCoinInfo struAddCoinInfo)

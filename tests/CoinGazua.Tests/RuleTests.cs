@@ -1,0 +1,79 @@
+using System.Collections.Generic;
+using System.IO;
+using Xunit;
+using static CoinGazua.Tests.TestProgram;
+
+namespace CoinGazua.Tests
+{
+    // 작업들이 기대는 규칙과 오류 경로
+    [Collection("CoinGazua")]
+    public class RuleTests
+    {
+        private readonly TestProgram program;
+
+        public RuleTests(TestProgram program)
+        {
+            this.program = program;
+            NewWorkDirectory();
+        }
+
+        [Fact]
+        public void Coin_UnknownMarketKeepsNoPriceAndGoesOnAsking()
+        {
+            using (Coin coin = new Coin("NEWCOIN", (int)MarketNumber.KRW, (int)ExchangeNumber.Upbit, 0, 0, false))
+            {
+                Pump(1500);
+                Assert.False(coin.CanGetTradePrice);
+                Assert.Null(coin.TradePrice);
+
+                this.program.SetPrice("KRW-NEWCOIN", 5, 4);
+                WaitFor(() => coin.CanGetTradePrice);
+                Assert.Equal(new[] { "5", "1", "25.00" }, new[] { coin.TradePrice, coin.ChangePrice, coin.ChangeRate });
+            }
+        }
+
+        [Fact]
+        public void AgentCoin_AlarmWaitsInsideTheRangeAndFiresBelowIt()
+        {
+            this.program.SetPrice("KRW-XRP", 150, 100);
+            List<StruAlarmCoinInfo> alarms = new List<StruAlarmCoinInfo>();
+            using (AgentCoin agentCoin = new AgentCoin())
+            {
+                agentCoin.FormSendEvent += (StruAlarmCoinInfo struAlarmCoinInfo) => alarms.Add(struAlarmCoinInfo);
+                StruAddCoinInfo struAddCoinInfo = new StruAddCoinInfo();
+                struAddCoinInfo.symbol = "XRP";
+                agentCoin.AddCoin(struAddCoinInfo);
+                StruModifyCoinInfo range = new StruModifyCoinInfo();
+                range.specLowPrice = 100;
+                range.specHighPrice = 200;
+                range.runAlarm = true;
+                agentCoin.ModifyCoin(0, range);
+
+                WaitFor(() => agentCoin.GetCoin(0).CanGetTradePrice);
+                Pump(500);
+                Assert.Empty(alarms);
+
+                this.program.SetPrice("KRW-XRP", 90, 100);
+                WaitFor(() => alarms.Count > 0);
+                Pump(500);
+
+                Assert.Single(alarms);
+                Assert.Equal(new object[] { "XRP", (int)MarketNumber.KRW, (int)ExchangeNumber.Upbit, "90" },
+                    new object[] { alarms[0].symbol, alarms[0].marketNumber, alarms[0].exchangeNumber, alarms[0].tradePrice });
+                Assert.False(agentCoin.GetCoin(0).RunAlarm);
+            }
+        }
+
+        [Fact]
+        public void AgentCoin_BrokenCoinInfoStartsWithAnEmptyList()
+        {
+            File.WriteAllText("CoinInfo.xml", "<Root><coin0><Symbol>BTC");
+
+            using (AgentCoin agentCoin = new AgentCoin())
+            {
+                Assert.Equal(0, agentCoin.Count());
+                Assert.False(agentCoin.IsNull());
+            }
+        }
+    }
+}
