@@ -73,11 +73,7 @@ namespace CoinGazua.Tests
         public static void Pump(int milliseconds)
         {
             Stopwatch watch = Stopwatch.StartNew();
-            while (watch.ElapsedMilliseconds < milliseconds)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
+            WaitFor(() => watch.ElapsedMilliseconds >= milliseconds);
         }
 
         public static T Find<T>(Control parent, string name) where T : Control
