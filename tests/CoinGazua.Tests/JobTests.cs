@@ -22,23 +22,6 @@ namespace CoinGazua.Tests
             NewWorkDirectory();
         }
 
-        private static StruAddCoinInfo AddInfo(string symbol, MarketNumber marketNumber)
-        {
-            StruAddCoinInfo struAddCoinInfo = new StruAddCoinInfo();
-            struAddCoinInfo.symbol = symbol;
-            struAddCoinInfo.marketNumber = (int)marketNumber;
-            return struAddCoinInfo;
-        }
-
-        private static StruModifyCoinInfo Range(double low, double high)
-        {
-            StruModifyCoinInfo struModifyCoinInfo = new StruModifyCoinInfo();
-            struModifyCoinInfo.specLowPrice = low;
-            struModifyCoinInfo.specHighPrice = high;
-            struModifyCoinInfo.runAlarm = true;
-            return struModifyCoinInfo;
-        }
-
         private static void SaveCoins(params string[] symbols)
         {
             using (AgentCoin agentCoin = new AgentCoin())

@@ -40,14 +40,8 @@ namespace CoinGazua.Tests
             using (AgentCoin agentCoin = new AgentCoin())
             {
                 agentCoin.FormSendEvent += (StruAlarmCoinInfo struAlarmCoinInfo) => alarms.Add(struAlarmCoinInfo);
-                StruAddCoinInfo struAddCoinInfo = new StruAddCoinInfo();
-                struAddCoinInfo.symbol = "XRP";
-                agentCoin.AddCoin(struAddCoinInfo);
-                StruModifyCoinInfo range = new StruModifyCoinInfo();
-                range.specLowPrice = 100;
-                range.specHighPrice = 200;
-                range.runAlarm = true;
-                agentCoin.ModifyCoin(0, range);
+                agentCoin.AddCoin(AddInfo("XRP", MarketNumber.KRW));
+                agentCoin.ModifyCoin(0, Range(100, 200));
 
                 WaitFor(() => agentCoin.GetCoin(0).CanGetTradePrice);
                 Pump(500);

@@ -59,6 +59,23 @@ namespace CoinGazua.Tests
             Directory.SetCurrentDirectory(directory);
         }
 
+        public static StruAddCoinInfo AddInfo(string symbol, MarketNumber marketNumber)
+        {
+            StruAddCoinInfo struAddCoinInfo = new StruAddCoinInfo();
+            struAddCoinInfo.symbol = symbol;
+            struAddCoinInfo.marketNumber = (int)marketNumber;
+            return struAddCoinInfo;
+        }
+
+        public static StruModifyCoinInfo Range(double low, double high)
+        {
+            StruModifyCoinInfo struModifyCoinInfo = new StruModifyCoinInfo();
+            struModifyCoinInfo.specLowPrice = low;
+            struModifyCoinInfo.specHighPrice = high;
+            struModifyCoinInfo.runAlarm = true;
+            return struModifyCoinInfo;
+        }
+
         public static void WaitFor(Func<bool> condition)
         {
             Stopwatch watch = Stopwatch.StartNew();
