@@ -109,59 +109,71 @@ namespace CoinGazua
 
         public void AddCoin(StruAddCoinInfo struAddCoinInfo)
         {
-            m_listCoins.Add(new Coin(struAddCoinInfo.symbol, struAddCoinInfo.marketNumber, struAddCoinInfo.exchangeNumber, 0, 0, false));
+            lock (m_listCoins)
+            {
+                m_listCoins.Add(new Coin(struAddCoinInfo.symbol, struAddCoinInfo.marketNumber, struAddCoinInfo.exchangeNumber, 0, 0, false));
 
-            SaveCoinInfo();         
+                SaveCoinInfo();         
+            }
         }
 
         public void RemoveCoin(int index)
         {
-            if (m_listCoins[index] == null)
-                return;
+            lock (m_listCoins)
+            {
+                if (m_listCoins[index] == null)
+                    return;
 
-            m_listCoins[index].AbortThread();
-            m_listCoins.RemoveAt(index);
+                m_listCoins[index].AbortThread();
+                m_listCoins.RemoveAt(index);
 
-            SaveCoinInfo();
+                SaveCoinInfo();
+            }
         }
 
         public void ModifyCoin(int index, StruModifyCoinInfo struModifyCoinInfo)
         {
-            if (m_listCoins.Count <= index)
-                return;
+            lock (m_listCoins)
+            {
+                if (m_listCoins.Count <= index)
+                    return;
 
-            m_listCoins[index].ModifyCoin(struModifyCoinInfo);
+                m_listCoins[index].ModifyCoin(struModifyCoinInfo);
 
-            SaveCoinInfo();
+                SaveCoinInfo();
+            }
         }
         private void RunAlarmCoin()
         {
             while (true)
             {
-                foreach (Coin coin in m_listCoins)
+                lock (m_listCoins)
                 {
-                    if (coin.RunAlarm == false)
-                        continue;
-
-                    // 쓰레드가 돌고 있는지 확인
-                    if (coin.CanGetTradePrice == false)
-                        continue;
-
-                    double tradePrice = Convert.ToDouble(coin.TradePrice);
-
-                    // 알림
-                    if (tradePrice < Convert.ToDouble(coin.SpecLowPrice) || tradePrice > Convert.ToDouble(coin.SpecHighPrice))
+                    foreach (Coin coin in m_listCoins)
                     {
-                        StruAlarmCoinInfo struAlarmCoinInfo = new StruAlarmCoinInfo();
-                        struAlarmCoinInfo.marketNumber = coin.MarketNumber;
-                        struAlarmCoinInfo.symbol = coin.Symbol;
-                        struAlarmCoinInfo.exchangeNumber = coin.ExchangeNumber;
-                        struAlarmCoinInfo.tradePrice = coin.TradePrice;
+                        if (coin.RunAlarm == false)
+                            continue;
 
-                        FormSendEvent(struAlarmCoinInfo);
-                        coin.ModifyCoin();
+                        // 쓰레드가 돌고 있는지 확인
+                        if (coin.CanGetTradePrice == false)
+                            continue;
 
-                        SaveCoinInfo();
+                        double tradePrice = Convert.ToDouble(coin.TradePrice);
+
+                        // 알림
+                        if (tradePrice < Convert.ToDouble(coin.SpecLowPrice) || tradePrice > Convert.ToDouble(coin.SpecHighPrice))
+                        {
+                            StruAlarmCoinInfo struAlarmCoinInfo = new StruAlarmCoinInfo();
+                            struAlarmCoinInfo.marketNumber = coin.MarketNumber;
+                            struAlarmCoinInfo.symbol = coin.Symbol;
+                            struAlarmCoinInfo.exchangeNumber = coin.ExchangeNumber;
+                            struAlarmCoinInfo.tradePrice = coin.TradePrice;
+
+                            FormSendEvent(struAlarmCoinInfo);
+                            coin.ModifyCoin();
+
+                            SaveCoinInfo();
+                        }
                     }
                 }
                 Thread.Sleep(100);

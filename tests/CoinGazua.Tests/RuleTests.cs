@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Threading;
 using Xunit;
 using static CoinGazua.Tests.TestProgram;
 
@@ -55,6 +56,35 @@ namespace CoinGazua.Tests
                 Assert.Equal(new object[] { "XRP", (int)MarketNumber.KRW, (int)ExchangeNumber.Upbit, "90" },
                     new object[] { alarms[0].symbol, alarms[0].marketNumber, alarms[0].exchangeNumber, alarms[0].tradePrice });
                 Assert.False(agentCoin.GetCoin(0).RunAlarm);
+            }
+        }
+
+        [Fact]
+        public void AgentCoin_CoinAddedWhileAnAlarmIsRaisedIsWatchedAndSaved()
+        {
+            this.program.SetPrice("KRW-XRP", 90, 100);
+            this.program.SetPrice("KRW-BTC", 110, 100);
+            List<string> alarms = new List<string>();
+            using (ManualResetEvent raised = new ManualResetEvent(false))
+            using (AgentCoin agentCoin = new AgentCoin())
+            {
+                // 알람을 알리는 동안 사용자가 코인을 추가한다.
+                agentCoin.FormSendEvent += (StruAlarmCoinInfo struAlarmCoinInfo) =>
+                {
+                    alarms.Add(struAlarmCoinInfo.symbol);
+                    raised.Set();
+                    Thread.Sleep(300);
+                };
+                agentCoin.AddCoin(AddInfo("XRP", MarketNumber.KRW));
+                agentCoin.ModifyCoin(0, Range(100, 200));
+                Assert.True(raised.WaitOne(10000));
+
+                agentCoin.AddCoin(AddInfo("BTC", MarketNumber.KRW));
+                agentCoin.ModifyCoin(1, Range(100, 105));
+                WaitFor(() => alarms.Count == 2);
+
+                Assert.Equal(new[] { "XRP", "BTC" }, alarms);
+                Assert.Contains("<Symbol>BTC</Symbol>", File.ReadAllText("CoinInfo.xml"));
             }
         }
 
