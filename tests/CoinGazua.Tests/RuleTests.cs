@@ -65,19 +65,17 @@ namespace CoinGazua.Tests
             this.program.SetPrice("KRW-XRP", 90, 100);
             this.program.SetPrice("KRW-BTC", 110, 100);
             List<string> alarms = new List<string>();
-            using (ManualResetEvent raised = new ManualResetEvent(false))
             using (AgentCoin agentCoin = new AgentCoin())
             {
                 // 알람을 알리는 동안 사용자가 코인을 추가한다.
                 agentCoin.FormSendEvent += (StruAlarmCoinInfo struAlarmCoinInfo) =>
                 {
                     alarms.Add(struAlarmCoinInfo.symbol);
-                    raised.Set();
                     Thread.Sleep(300);
                 };
                 agentCoin.AddCoin(AddInfo("XRP", MarketNumber.KRW));
                 agentCoin.ModifyCoin(0, Range(100, 200));
-                Assert.True(raised.WaitOne(10000));
+                WaitFor(() => alarms.Count > 0);
 
                 agentCoin.AddCoin(AddInfo("BTC", MarketNumber.KRW));
                 agentCoin.ModifyCoin(1, Range(100, 105));
