@@ -8,9 +8,9 @@ namespace CoinGazua
         public UserControl2()
         {
             InitializeComponent();
-            foreach (Control con in Controls) // controlŔ» contol(¸đµç ÄÁĆ®·Ň)ŔÇ controlŔ¸·Î ąŢľĆµéż©¶ó
+            foreach (Control con in Controls) // control을 contol(모든 컨트롤)의 control으로 받아들여라
             {
-                con.Click += event_handler_click; // »ç˝Ç Ńźşä´Ů Ä¸ĽÇŔÇ click·Î °ü·ĂÇĎ°í ŔÖ´Ů.
+                con.Click += event_handler_click; // 사실 캡션의 click로 관련하고 있다.
             }
             SetCoinUI();
         }
