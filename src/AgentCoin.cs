@@ -161,7 +161,7 @@ namespace CoinGazua
                         double tradePrice = Convert.ToDouble(coin.TradePrice);
 
                         // 알림
-                        if (tradePrice < Convert.ToDouble(coin.SpecLowPrice) || tradePrice > Convert.ToDouble(coin.SpecHighPrice))
+                        if (tradePrice < coin.SpecLowPrice || tradePrice > coin.SpecHighPrice)
                         {
                             StruAlarmCoinInfo struAlarmCoinInfo = new StruAlarmCoinInfo();
                             struAlarmCoinInfo.marketNumber = coin.MarketNumber;

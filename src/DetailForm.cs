@@ -21,7 +21,7 @@ namespace CoinGazua
 
             this.TrackOpacity.MouseWheel += new MouseEventHandler((object sender, MouseEventArgs e) => ((HandledMouseEventArgs)e).Handled = true);
             
-            this.Opacity = (double)1.0;
+            this.Opacity = 1.0;
 
             this.Location = new Point(Screen.PrimaryScreen.Bounds.Width - this.Width, 0);
 
@@ -95,7 +95,7 @@ namespace CoinGazua
                 return;
 
             AddCoinForm form = new AddCoinForm();
-            form.FormSendEvent += (AddCoinForm.AddCoinSendDataHandler)AddCoin;
+            form.FormSendEvent += AddCoin;
 
             form.StartPosition = FormStartPosition.CenterParent;
             form.ShowDialog();// Dialog형식으로 띄운다.
@@ -245,7 +245,7 @@ namespace CoinGazua
                 return;
 
             ModifyCoinForm form = new ModifyCoinForm(iAgentCoin.GetCoin(index));
-            form.FormSendEvent += (ModifyCoinForm.ModifyCoinSendDataHandler)ModifyCoin;
+            form.FormSendEvent += ModifyCoin;
 
             // 알림창 오픈한 곳에 디스플레이 되도록
             form.StartPosition = FormStartPosition.CenterParent;
@@ -269,7 +269,7 @@ namespace CoinGazua
         }
         private void TrackOpacity_Scroll(object sender, EventArgs e)
         {
-            this.Opacity = (double)(1.0 - TrackOpacity.Value / 10.0);
+            this.Opacity = 1.0 - TrackOpacity.Value / 10.0;
         }
     }
 }
