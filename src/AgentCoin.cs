@@ -215,36 +215,36 @@ namespace CoinGazua
             try
             {
                 // XML 문서 생성
-                XmlDocument xmlDocBookmarks = new XmlDocument();
+                XmlDocument xmlDoc = new XmlDocument();
 
                 // Root 생성
-                XmlElement root = xmlDocBookmarks.CreateElement("Root");
+                XmlElement root = xmlDoc.CreateElement("Root");
 
                 int childNum = 0;
                 foreach (Coin coin in m_listCoins)
                 {
                     // Node 생성
-                    XmlElement node = xmlDocBookmarks.CreateElement("coin" + childNum.ToString());
+                    XmlElement node = xmlDoc.CreateElement("coin" + childNum.ToString());
 
 
                     // Parameter 생성
-                    XmlElement paramSymbol = xmlDocBookmarks.CreateElement(CoinParam.Symbol.ToString());
+                    XmlElement paramSymbol = xmlDoc.CreateElement(CoinParam.Symbol.ToString());
                     paramSymbol.InnerText = coin.Symbol;
 
-                    XmlElement paramMarketNumber = xmlDocBookmarks.CreateElement(CoinParam.MarketNumber.ToString());
+                    XmlElement paramMarketNumber = xmlDoc.CreateElement(CoinParam.MarketNumber.ToString());
                     paramMarketNumber.InnerText = coin.MarketNumber.ToString();
 
-                    XmlElement paramExchangeNumber = xmlDocBookmarks.CreateElement(CoinParam.ExchangeNumber.ToString());
+                    XmlElement paramExchangeNumber = xmlDoc.CreateElement(CoinParam.ExchangeNumber.ToString());
                     paramExchangeNumber.InnerText = coin.ExchangeNumber.ToString();
 
-                    XmlElement paramSpecLowPrice = xmlDocBookmarks.CreateElement(CoinParam.SpecLowPrice.ToString());
+                    XmlElement paramSpecLowPrice = xmlDoc.CreateElement(CoinParam.SpecLowPrice.ToString());
                     paramSpecLowPrice.InnerText = coin.SpecLowPrice.ToString();
 
-                    XmlElement paramSpecHighPrice = xmlDocBookmarks.CreateElement(CoinParam.SpecHighPrice.ToString());
+                    XmlElement paramSpecHighPrice = xmlDoc.CreateElement(CoinParam.SpecHighPrice.ToString());
                     paramSpecHighPrice.InnerText = coin.SpecHighPrice.ToString();
 
-                    XmlElement paramRunCoin = xmlDocBookmarks.CreateElement(CoinParam.RunAlarm.ToString());
-                    paramRunCoin.InnerText = coin.RunAlarm.ToString();
+                    XmlElement paramRunAlarm = xmlDoc.CreateElement(CoinParam.RunAlarm.ToString());
+                    paramRunAlarm.InnerText = coin.RunAlarm.ToString();
 
 
                     // Node에 Parameter 추가
@@ -253,7 +253,7 @@ namespace CoinGazua
                     node.AppendChild(paramExchangeNumber);
                     node.AppendChild(paramSpecLowPrice);
                     node.AppendChild(paramSpecHighPrice);
-                    node.AppendChild(paramRunCoin);
+                    node.AppendChild(paramRunAlarm);
 
                     root.AppendChild(node);
 
@@ -261,8 +261,8 @@ namespace CoinGazua
                 }
 
                 // XML 문서에 Root 추가
-                xmlDocBookmarks.AppendChild(root);
-                xmlDocBookmarks.Save("CoinInfo.xml");
+                xmlDoc.AppendChild(root);
+                xmlDoc.Save("CoinInfo.xml");
             }
             catch (Exception e)
             {
