@@ -133,7 +133,7 @@ namespace CoinGazua
             this.Name = "DetailForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "Gazua";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form1_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.DetailForm_FormClosing);
             this.toolStrip1.ResumeLayout(false);
             this.toolStrip1.PerformLayout();
             this.toolStripContainer1.ResumeLayout(false);

@@ -80,7 +80,7 @@ namespace CoinGazua
             }
         }
 
-        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        private void DetailForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (this.thread != null)
             {
@@ -207,13 +207,13 @@ namespace CoinGazua
                 mItem1.Click += (object senders, System.EventArgs es) => contextMenuModify_Click(index);
                 mItem2.Click += delegate
                 {
-                    StruModifyCoinInfo struRunAlaramOff = new StruModifyCoinInfo();
+                    StruModifyCoinInfo struRunAlarmOff = new StruModifyCoinInfo();
 
-                    struRunAlaramOff.specLowPrice = 0;
-                    struRunAlaramOff.specHighPrice = 0;
-                    struRunAlaramOff.runAlarm = false;
+                    struRunAlarmOff.specLowPrice = 0;
+                    struRunAlarmOff.specHighPrice = 0;
+                    struRunAlarmOff.runAlarm = false;
 
-                    iAgentCoin.ModifyCoin(latestSelectIndex, struRunAlaramOff);
+                    iAgentCoin.ModifyCoin(latestSelectIndex, struRunAlarmOff);
 
                     UserControl2 uc = (UserControl2)PanelUserControl.Controls[index];
                     uc.SetRunAlarm(false);
