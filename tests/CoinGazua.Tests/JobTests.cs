@@ -10,7 +10,7 @@ using static CoinGazua.Tests.TestProgram;
 
 namespace CoinGazua.Tests
 {
-    // ../shared/JOBS.md의 작업마다 하나씩, 프로그램이 잇는 그대로
+    // 사용자가 하는 작업마다 하나씩, 프로그램이 잇는 그대로
     [Collection("CoinGazua")]
     public class JobTests
     {
